@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
-using Xunit;
 
 namespace GameWebRole.Tests
 {
@@ -21,26 +22,24 @@ namespace GameWebRole.Tests
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Root = new Uri("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/");
             listener.Stop();
-            Root = new Uri("http://127.0.0.1:" + port + "/");
-
-            var info = new ProcessStartInfo("bash", "start") { UseShellExecute = false };
-            info.WorkingDirectory = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-            info.EnvironmentVariables["PORT"] = port.ToString();
+            var info = new ProcessStartInfo("bash", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../start") + "\"") { UseShellExecute = false };
+            info.EnvironmentVariables["PORT"] = Root.Port.ToString();
             start = Process.Start(info);
-            for (int i = 0; ; i++)
+            // nginx answers 502 until the FastCGI server listens.
+            for (int i = 0; i < 240 && !start.HasExited; i++, Thread.Sleep(500))
             {
                 try
                 {
-                    Client().GetAsync(Root).Result.Dispose();
-                    return;
+                    if (Client().GetAsync(Root).Result.StatusCode != HttpStatusCode.BadGateway) return;
                 }
-                catch (AggregateException) when (i < 240 && !start.HasExited)
+                catch (AggregateException)
                 {
-                    Thread.Sleep(500);
                 }
             }
+            Dispose();
+            throw new InvalidOperationException("./start did not serve " + Root);
         }
 
         /// <summary>
@@ -51,6 +50,34 @@ namespace GameWebRole.Tests
             return new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = Root };
         }
 
+        public static Page Open(HttpClient client, string path)
+        {
+            return new Page(client.GetAsync(path).Result);
+        }
+
+        /// <summary>
+        /// Posts the page's form back as a browser would: its inputs, the given fields (by the end
+        /// of their names) changed, and of its buttons only the one whose name ends with button.
+        /// </summary>
+        public static Page Submit(HttpClient client, Page page, string button, params string[] fields)
+        {
+            var form = new List<KeyValuePair<string, string>>();
+            foreach (Match input in Regex.Matches(page.Html, "<input [^>]*>"))
+            {
+                string name = Regex.Match(input.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+                string value = Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+                for (int i = 0; i < fields.Length; i += 2)
+                {
+                    if (name == fields[i] || name.EndsWith("$" + fields[i])) value = fields[i + 1];
+                }
+                if (!input.Value.Contains("type=\"submit\"") || name.EndsWith(button))
+                {
+                    form.Add(new KeyValuePair<string, string>(name, value));
+                }
+            }
+            return new Page(client.PostAsync(page.Uri, new FormUrlEncodedContent(form)).Result);
+        }
+
         public void Dispose()
         {
             Process.Start("kill", "-TERM " + start.Id).WaitForExit();
@@ -58,8 +85,15 @@ namespace GameWebRole.Tests
         }
     }
 
-    [CollectionDefinition("site")]
-    public class SiteCollection : ICollectionFixture<Site>
+    public class Page
     {
+        public readonly Uri Uri;
+        public readonly string Html;
+
+        public Page(HttpResponseMessage response)
+        {
+            Uri = response.RequestMessage.RequestUri;
+            Html = response.Content.ReadAsStringAsync().Result;
+        }
     }
 }

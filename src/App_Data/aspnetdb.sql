@@ -1,0 +1,21 @@
+CREATE TABLE Users (
+    pId CHAR(36) PRIMARY KEY,
+    Username TEXT,
+    ApplicationName TEXT,
+    Email TEXT,
+    Comment TEXT,
+    Password TEXT,
+    PasswordQuestion TEXT,
+    PasswordAnswer TEXT,
+    IsApproved BOOLEAN,
+    LastActivityDate DATETIME,
+    LastLoginDate DATETIME,
+    LastPasswordChangedDate DATETIME,
+    CreationDate DATETIME,
+    IsLockedOut BOOLEAN,
+    LastLockedOutDate DATETIME,
+    FailedPasswordAttemptCount INTEGER,
+    FailedPasswordAttemptWindowStart DATETIME,
+    FailedPasswordAnswerAttemptCount INTEGER,
+    FailedPasswordAnswerAttemptWindowStart DATETIME
+);
