@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using GameWebRole.Data;
 using Xunit;
 using static GameWebRole.Tests.Site;
@@ -49,6 +50,8 @@ namespace GameWebRole.Tests
             DataHelper.SaveCard(2);
             DataHelper.SelectCard().Clear();
             Assert.Equal(new[] { 2, 7 }, DataHelper.SelectCard());
+            Parallel.For(0, 100000, i => { if (i % 1000 == 0) DataHelper.SelectCard(); else DataHelper.SaveCard(1); });
+            Assert.Equal(2 + 99900, DataHelper.SelectCard().Count);
         }
 
         private static bool SignedInAs(string user, Page page)

@@ -14,6 +14,7 @@ namespace GameWebRole.Data
     {
         //кэш для хранения списка карт на сервере
         private static List<int> CardList;
+        private static readonly object CardListLock = new object();
 
         /// <summary>
         /// Метод для получения карты
@@ -33,13 +34,16 @@ namespace GameWebRole.Data
         /// </summary>
         public static void SaveCard(int newCardNumber)
         {
-            if (CardList == null)
+            lock (CardListLock)
             {
-                // Created on first save, so before any deal the list is null.
-                CardList = new List<int>();
-            }
+                if (CardList == null)
+                {
+                    // Created on first save, so before any deal the list is null.
+                    CardList = new List<int>();
+                }
 
-            CardList.Add(newCardNumber);
+                CardList.Add(newCardNumber);
+            }
         }
 
         /// <summary>
@@ -49,12 +53,15 @@ namespace GameWebRole.Data
         {
             var result = new List<int>();
 
-            // Before any card is dealt, an empty list is returned instead of null.
-            if (CardList != null)
+            lock (CardListLock)
             {
-                var cards = CardList.OrderBy(card => card);
-                // Returns a sorted copy, so callers never get the shared list itself.
-                result = cards.ToList();
+                // Before any card is dealt, an empty list is returned instead of null.
+                if (CardList != null)
+                {
+                    var cards = CardList.OrderBy(card => card);
+                    // Returns a sorted copy, so callers never get the shared list itself.
+                    result = cards.ToList();
+                }
             }
 
             return result;
