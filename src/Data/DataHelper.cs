@@ -25,8 +25,7 @@ namespace GameWebRole.Data
             // deal the same card.
             var rnd = new Random();
             // The upper bound is exclusive, so cards range from 1 to 9.
-            var cardNum = rnd.Next(1, 10);
-            return cardNum;
+            return rnd.Next(1, 10);
         }
 
         /// <summary>
@@ -58,9 +57,8 @@ namespace GameWebRole.Data
                 // Before any card is dealt, an empty list is returned instead of null.
                 if (CardList != null)
                 {
-                    var cards = CardList.OrderBy(card => card);
                     // Returns a sorted copy, so callers never get the shared list itself.
-                    result = cards.ToList();
+                    result = CardList.OrderBy(card => card).ToList();
                 }
             }
 

@@ -27,8 +27,7 @@ namespace GameWebRole.Service
             GameServiceResponse response = new GameServiceResponse();
 
             // The request carries no fields; every caller gets the same full sorted list.
-            List<int> cardList = DataHelper.SelectCard();
-            response.CardList = cardList;
+            response.CardList = DataHelper.SelectCard();
 
             return response;
         }
