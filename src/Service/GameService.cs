@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Web;
 using System.ServiceModel.Activation;
 using GameWebRole.Data;
